@@ -1,12 +1,5 @@
 using System;
 using UnityEngine;
-using uScriptAction;
-using uScriptCondition;
-using uScriptEvent;
-using uScriptFunction;
-using ParadoxNotion.Design;
-using Logic;
-using Slate.ActionClips;
 using System.Linq;
 
 [FriendlyName("Untitled", "")]

@@ -1,12 +1,5 @@
 using System;
 using UnityEngine;
-using uScriptAction;
-using uScriptCondition;
-using uScriptEvent;
-using uScriptFunction;
-using ParadoxNotion.Design;
-using Logic;
-using Slate.ActionClips;
 
 
 [AddComponentMenu("uScript/Graphs/Event_InstantModule_Done")]

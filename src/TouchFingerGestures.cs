@@ -216,7 +216,7 @@ public class uScript_TouchFingerGestures : uScriptEvent
 		/// Touch direction access.
 		/// </summary> 
 		[FriendlyName("Delta Position", "Change in position of the Touch event.")]
-        private DirectionTypes Direction { get; set; }
+        public DirectionTypes Direction { get; set; }
 
 		/// <summary>
 		/// Touch velocity access.
