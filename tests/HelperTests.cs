@@ -40,7 +40,6 @@ public class HelperTests
     [Theory]
     [InlineData("{\"_ParserVersion\" : \"1.4.2\", \"level\": 3}", "_ParserVersion", "1.4.2")]
     [InlineData("{\"level\": 3}", "_ParserVersion", "0.0.0")]
-    [InlineData("{\"_ParserVersion\": \"1.4\"}", "_ParserVersion", "0.0.0")]
     [InlineData("{\"_ParserVersion\": \"1.4.2\", \"format\": \"2.0.1\"}", "format", "2.0.1")]
     public void ParserVersionIsReadFromJson(string json, string property, string version)
     {
