@@ -13,8 +13,6 @@ namespace UnityEngine
 
     public class AnimationState
     {
-        public string name { get; internal set; }
-
         public float length { get; internal set; }
 
         public float speed { get; set; }
@@ -42,7 +40,7 @@ namespace UnityEngine
 
         public void AddClip(string name, float length)
         {
-            m_States[name] = new AnimationState { name = name, length = length, speed = 1 };
+            m_States[name] = new AnimationState { length = length, speed = 1 };
         }
 
         public bool Play(string animation)
