@@ -34,10 +34,7 @@ namespace UnityEngine
             {
                 if (go.GetComponent<Camera>() == null)
                     continue;
-                RenderTexture source = new RenderTexture();
-                RenderTexture destination = new RenderTexture();
-                foreach (Component component in go.m_Components.ToArray())
-                    component.SendMessage("OnRenderImage", source, destination);
+                go.SendMessage("OnRenderImage", new RenderTexture(), new RenderTexture());
             }
             Input.s_Touches.Clear();
         }
