@@ -32,20 +32,20 @@ public class Event_InstantModule_Done_Component : uScriptCode {
     /// This method takes care of executing the uScript Start event.
     /// </summary>
     void Start() {
-        uScript.Start();
+        if (null != uScript) uScript.Start();
     }
     
     /// <summary>
     /// This method takes care of executing the uScript Update event.
     /// </summary>
     void Update() {
-        uScript.Update();
+        if (null != uScript) uScript.Update();
     }
     
     /// <summary>
     /// This method takes care of executing the uScript OnDestroy event.
     /// </summary>
     void OnDestroy() {
-        uScript.OnDestroy();
+        if (null != uScript) uScript.OnDestroy();
     }
 }

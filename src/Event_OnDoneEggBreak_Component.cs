@@ -20,14 +20,14 @@ public class Event_OnDoneEggBreak_Component : uScriptCode
     }
     private void Start ()
     {
-        uScript.Start();
+        if (null != uScript) uScript.Start();
     }
     private void Update ()
     {
-        uScript.Update();
+        if (null != uScript) uScript.Update();
     }
     private void OnDestroy ()
     {
-        uScript.OnDestroy();
+        if (null != uScript) uScript.OnDestroy();
     }
 }

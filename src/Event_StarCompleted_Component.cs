@@ -23,14 +23,14 @@ public class Event_StarCompleted_Component : uScriptCode
     }
     private void Start ()
     {
-        uScript.Start();
+        if (null != uScript) uScript.Start();
     }
     private void Update ()
     {
-        uScript.Update();
+        if (null != uScript) uScript.Update();
     }
     private void OnDestroy ()
     {
-        uScript.OnDestroy();
+        if (null != uScript) uScript.OnDestroy();
     }
 }
