@@ -17,22 +17,22 @@ public class Event_InstantModule_Done : uScriptLogic {
     private ContinueExecution m_ContinueExecution;
     private bool m_Breakpoint = false;
     private int relayCallCount = 0;
-    private string event_UnityEngine_GameObject_ModuleType_0 = string.Empty;
-    private string event_UnityEngine_GameObject_DirectionType_0 = string.Empty;
-    private string event_UnityEngine_GameObject_ObjectConsitency_0 = string.Empty;
-    private string event_UnityEngine_GameObject_ObjectState_0 = string.Empty;
-    private string event_UnityEngine_GameObject_ObjectType_0 = string.Empty;
-    private string event_UnityEngine_GameObject_CurrentObjectConsitency_3 = string.Empty;
-    private string event_UnityEngine_GameObject_CurrentObjectState_3 = string.Empty;
-    private string event_UnityEngine_GameObject_CurrentObjectType_3 = string.Empty;
-    private string event_UnityEngine_GameObject_CurrentAssetId_3 = string.Empty;
-    private string event_UnityEngine_GameObject_CurrentAtlasId_3 = string.Empty;
-    private string event_UnityEngine_GameObject_ResultObjectConsitency_3 = string.Empty;
-    private string event_UnityEngine_GameObject_ResultObjectState_3 = string.Empty;
-    private string event_UnityEngine_GameObject_ResultObjectType_3 = string.Empty;
-    private string event_UnityEngine_GameObject_ResultAssetId_3 = string.Empty;
-    private string event_UnityEngine_GameObject_ResultAtlasId_3 = string.Empty;
-    private string event_UnityEngine_GameObject_ReplacementLogic_3 = string.Empty;
+    private string event_System_String_ModuleType_0 = string.Empty;
+    private string event_System_String_DirectionType_0 = string.Empty;
+    private string event_System_String_ObjectConsitency_0 = string.Empty;
+    private string event_System_String_ObjectState_0 = string.Empty;
+    private string event_System_String_ObjectType_0 = string.Empty;
+    private string event_System_String_CurrentObjectConsitency_3 = string.Empty;
+    private string event_System_String_CurrentObjectState_3 = string.Empty;
+    private string event_System_String_CurrentObjectType_3 = string.Empty;
+    private string event_System_String_CurrentAssetId_3 = string.Empty;
+    private string event_System_String_CurrentAtlasId_3 = string.Empty;
+    private string event_System_String_ResultObjectConsitency_3 = string.Empty;
+    private string event_System_String_ResultObjectState_3 = string.Empty;
+    private string event_System_String_ResultObjectType_3 = string.Empty;
+    private string event_System_String_ResultAssetId_3 = string.Empty;
+    private string event_System_String_ResultAtlasId_3 = string.Empty;
+    private string event_System_String_ReplacementLogic_3 = string.Empty;
     //owner
     UnityEngine.GameObject local_2_UnityEngine_GameObject = default(UnityEngine.GameObject);
     //owner
@@ -172,11 +172,11 @@ public class Event_InstantModule_Done : uScriptLogic {
         }
         //Variables updated by the Custom Event
         event_UnityEngine_GameObject_Asset_0 = e.Asset;
-        event_UnityEngine_GameObject_ModuleType_0 = e.ModuleType;
-        event_UnityEngine_GameObject_DirectionType_0 = e.DirectionType;
-        event_UnityEngine_GameObject_ObjectConsitency_0 = e.ObjectConsitency;
-        event_UnityEngine_GameObject_ObjectState_0 = e.ObjectState;
-        event_UnityEngine_GameObject_ObjectType_0 = e.ObjectType;
+        event_System_String_ModuleType_0 = e.ModuleType;
+        event_System_String_DirectionType_0 = e.DirectionType;
+        event_System_String_ObjectConsitency_0 = e.ObjectConsitency;
+        event_System_String_ObjectState_0 = e.ObjectState;
+        event_System_String_ObjectType_0 = e.ObjectType;
         Relay_OnInteractionDone_0();
     }
     
@@ -191,17 +191,17 @@ public class Event_InstantModule_Done : uScriptLogic {
             relayCallCount = 0;
         }
         //Variables updated by the Custom Event
-        event_UnityEngine_GameObject_CurrentObjectConsitency_3 = e.CurrentObjectConsitency;
-        event_UnityEngine_GameObject_CurrentObjectState_3 = e.CurrentObjectState;
-        event_UnityEngine_GameObject_CurrentObjectType_3 = e.CurrentObjectType;
-        event_UnityEngine_GameObject_CurrentAssetId_3 = e.CurrentAssetId;
-        event_UnityEngine_GameObject_CurrentAtlasId_3 = e.CurrentAtlasId;
-        event_UnityEngine_GameObject_ResultObjectConsitency_3 = e.ResultObjectConsitency;
-        event_UnityEngine_GameObject_ResultObjectState_3 = e.ResultObjectState;
-        event_UnityEngine_GameObject_ResultObjectType_3 = e.ResultObjectType;
-        event_UnityEngine_GameObject_ResultAssetId_3 = e.ResultAssetId;
-        event_UnityEngine_GameObject_ResultAtlasId_3 = e.ResultAtlasId;
-        event_UnityEngine_GameObject_ReplacementLogic_3 = e.ReplacementLogic;
+        event_System_String_CurrentObjectConsitency_3 = e.CurrentObjectConsitency;
+        event_System_String_CurrentObjectState_3 = e.CurrentObjectState;
+        event_System_String_CurrentObjectType_3 = e.CurrentObjectType;
+        event_System_String_CurrentAssetId_3 = e.CurrentAssetId;
+        event_System_String_CurrentAtlasId_3 = e.CurrentAtlasId;
+        event_System_String_ResultObjectConsitency_3 = e.ResultObjectConsitency;
+        event_System_String_ResultObjectState_3 = e.ResultObjectState;
+        event_System_String_ResultObjectType_3 = e.ResultObjectType;
+        event_System_String_ResultAssetId_3 = e.ResultAssetId;
+        event_System_String_ResultAtlasId_3 = e.ResultAtlasId;
+        event_System_String_ReplacementLogic_3 = e.ReplacementLogic;
         Relay_OnInteractionDone_3();
     }
     
@@ -216,17 +216,17 @@ public class Event_InstantModule_Done : uScriptLogic {
             relayCallCount = 0;
         }
         //Variables updated by the Custom Event
-        event_UnityEngine_GameObject_CurrentObjectConsitency_3 = e.CurrentObjectConsitency;
-        event_UnityEngine_GameObject_CurrentObjectState_3 = e.CurrentObjectState;
-        event_UnityEngine_GameObject_CurrentObjectType_3 = e.CurrentObjectType;
-        event_UnityEngine_GameObject_CurrentAssetId_3 = e.CurrentAssetId;
-        event_UnityEngine_GameObject_CurrentAtlasId_3 = e.CurrentAtlasId;
-        event_UnityEngine_GameObject_ResultObjectConsitency_3 = e.ResultObjectConsitency;
-        event_UnityEngine_GameObject_ResultObjectState_3 = e.ResultObjectState;
-        event_UnityEngine_GameObject_ResultObjectType_3 = e.ResultObjectType;
-        event_UnityEngine_GameObject_ResultAssetId_3 = e.ResultAssetId;
-        event_UnityEngine_GameObject_ResultAtlasId_3 = e.ResultAtlasId;
-        event_UnityEngine_GameObject_ReplacementLogic_3 = e.ReplacementLogic;
+        event_System_String_CurrentObjectConsitency_3 = e.CurrentObjectConsitency;
+        event_System_String_CurrentObjectState_3 = e.CurrentObjectState;
+        event_System_String_CurrentObjectType_3 = e.CurrentObjectType;
+        event_System_String_CurrentAssetId_3 = e.CurrentAssetId;
+        event_System_String_CurrentAtlasId_3 = e.CurrentAtlasId;
+        event_System_String_ResultObjectConsitency_3 = e.ResultObjectConsitency;
+        event_System_String_ResultObjectState_3 = e.ResultObjectState;
+        event_System_String_ResultObjectType_3 = e.ResultObjectType;
+        event_System_String_ResultAssetId_3 = e.ResultAssetId;
+        event_System_String_ResultAtlasId_3 = e.ResultAtlasId;
+        event_System_String_ReplacementLogic_3 = e.ReplacementLogic;
         Relay_OnCompleted_3();
     }
     
@@ -241,17 +241,17 @@ public class Event_InstantModule_Done : uScriptLogic {
             relayCallCount = 0;
         }
         //Variables updated by the Custom Event
-        event_UnityEngine_GameObject_CurrentObjectConsitency_3 = e.CurrentObjectConsitency;
-        event_UnityEngine_GameObject_CurrentObjectState_3 = e.CurrentObjectState;
-        event_UnityEngine_GameObject_CurrentObjectType_3 = e.CurrentObjectType;
-        event_UnityEngine_GameObject_CurrentAssetId_3 = e.CurrentAssetId;
-        event_UnityEngine_GameObject_CurrentAtlasId_3 = e.CurrentAtlasId;
-        event_UnityEngine_GameObject_ResultObjectConsitency_3 = e.ResultObjectConsitency;
-        event_UnityEngine_GameObject_ResultObjectState_3 = e.ResultObjectState;
-        event_UnityEngine_GameObject_ResultObjectType_3 = e.ResultObjectType;
-        event_UnityEngine_GameObject_ResultAssetId_3 = e.ResultAssetId;
-        event_UnityEngine_GameObject_ResultAtlasId_3 = e.ResultAtlasId;
-        event_UnityEngine_GameObject_ReplacementLogic_3 = e.ReplacementLogic;
+        event_System_String_CurrentObjectConsitency_3 = e.CurrentObjectConsitency;
+        event_System_String_CurrentObjectState_3 = e.CurrentObjectState;
+        event_System_String_CurrentObjectType_3 = e.CurrentObjectType;
+        event_System_String_CurrentAssetId_3 = e.CurrentAssetId;
+        event_System_String_CurrentAtlasId_3 = e.CurrentAtlasId;
+        event_System_String_ResultObjectConsitency_3 = e.ResultObjectConsitency;
+        event_System_String_ResultObjectState_3 = e.ResultObjectState;
+        event_System_String_ResultObjectType_3 = e.ResultObjectType;
+        event_System_String_ResultAssetId_3 = e.ResultAssetId;
+        event_System_String_ResultAtlasId_3 = e.ResultAtlasId;
+        event_System_String_ReplacementLogic_3 = e.ReplacementLogic;
         Relay_OnInteractionInitialised_3();
     }
     
@@ -266,17 +266,17 @@ public class Event_InstantModule_Done : uScriptLogic {
             relayCallCount = 0;
         }
         //Variables updated by the Custom Event
-        event_UnityEngine_GameObject_CurrentObjectConsitency_3 = e.CurrentObjectConsitency;
-        event_UnityEngine_GameObject_CurrentObjectState_3 = e.CurrentObjectState;
-        event_UnityEngine_GameObject_CurrentObjectType_3 = e.CurrentObjectType;
-        event_UnityEngine_GameObject_CurrentAssetId_3 = e.CurrentAssetId;
-        event_UnityEngine_GameObject_CurrentAtlasId_3 = e.CurrentAtlasId;
-        event_UnityEngine_GameObject_ResultObjectConsitency_3 = e.ResultObjectConsitency;
-        event_UnityEngine_GameObject_ResultObjectState_3 = e.ResultObjectState;
-        event_UnityEngine_GameObject_ResultObjectType_3 = e.ResultObjectType;
-        event_UnityEngine_GameObject_ResultAssetId_3 = e.ResultAssetId;
-        event_UnityEngine_GameObject_ResultAtlasId_3 = e.ResultAtlasId;
-        event_UnityEngine_GameObject_ReplacementLogic_3 = e.ReplacementLogic;
+        event_System_String_CurrentObjectConsitency_3 = e.CurrentObjectConsitency;
+        event_System_String_CurrentObjectState_3 = e.CurrentObjectState;
+        event_System_String_CurrentObjectType_3 = e.CurrentObjectType;
+        event_System_String_CurrentAssetId_3 = e.CurrentAssetId;
+        event_System_String_CurrentAtlasId_3 = e.CurrentAtlasId;
+        event_System_String_ResultObjectConsitency_3 = e.ResultObjectConsitency;
+        event_System_String_ResultObjectState_3 = e.ResultObjectState;
+        event_System_String_ResultObjectType_3 = e.ResultObjectType;
+        event_System_String_ResultAssetId_3 = e.ResultAssetId;
+        event_System_String_ResultAtlasId_3 = e.ResultAtlasId;
+        event_System_String_ReplacementLogic_3 = e.ReplacementLogic;
         Relay_OnInteractionStarted_3();
     }
     
@@ -291,17 +291,17 @@ public class Event_InstantModule_Done : uScriptLogic {
             relayCallCount = 0;
         }
         //Variables updated by the Custom Event
-        event_UnityEngine_GameObject_CurrentObjectConsitency_3 = e.CurrentObjectConsitency;
-        event_UnityEngine_GameObject_CurrentObjectState_3 = e.CurrentObjectState;
-        event_UnityEngine_GameObject_CurrentObjectType_3 = e.CurrentObjectType;
-        event_UnityEngine_GameObject_CurrentAssetId_3 = e.CurrentAssetId;
-        event_UnityEngine_GameObject_CurrentAtlasId_3 = e.CurrentAtlasId;
-        event_UnityEngine_GameObject_ResultObjectConsitency_3 = e.ResultObjectConsitency;
-        event_UnityEngine_GameObject_ResultObjectState_3 = e.ResultObjectState;
-        event_UnityEngine_GameObject_ResultObjectType_3 = e.ResultObjectType;
-        event_UnityEngine_GameObject_ResultAssetId_3 = e.ResultAssetId;
-        event_UnityEngine_GameObject_ResultAtlasId_3 = e.ResultAtlasId;
-        event_UnityEngine_GameObject_ReplacementLogic_3 = e.ReplacementLogic;
+        event_System_String_CurrentObjectConsitency_3 = e.CurrentObjectConsitency;
+        event_System_String_CurrentObjectState_3 = e.CurrentObjectState;
+        event_System_String_CurrentObjectType_3 = e.CurrentObjectType;
+        event_System_String_CurrentAssetId_3 = e.CurrentAssetId;
+        event_System_String_CurrentAtlasId_3 = e.CurrentAtlasId;
+        event_System_String_ResultObjectConsitency_3 = e.ResultObjectConsitency;
+        event_System_String_ResultObjectState_3 = e.ResultObjectState;
+        event_System_String_ResultObjectType_3 = e.ResultObjectType;
+        event_System_String_ResultAssetId_3 = e.ResultAssetId;
+        event_System_String_ResultAtlasId_3 = e.ResultAtlasId;
+        event_System_String_ReplacementLogic_3 = e.ReplacementLogic;
         Relay_OnInteractionAborted_3();
     }
     

@@ -58,17 +58,17 @@ public class Event_OnDoneEggBreak : uScriptLogic
    private bool logic_uScriptAct_Delay_Immediate_33 = (bool)true;
    private bool logic_uScriptAct_Delay_DrivenDelay_33 = (bool)false;
    private bool logic_uScriptAct_Delay_AfterDelay_33 = true;
-   private string event_UnityEngine_GameObject_CurrentObjectConsitency_5 = "";
-   private string event_UnityEngine_GameObject_CurrentObjectState_5 = "";
-   private string event_UnityEngine_GameObject_CurrentObjectType_5 = "";
-   private string event_UnityEngine_GameObject_CurrentAssetId_5 = "";
-   private string event_UnityEngine_GameObject_CurrentAtlasId_5 = "";
-   private string event_UnityEngine_GameObject_ResultObjectConsitency_5 = "";
-   private string event_UnityEngine_GameObject_ResultObjectState_5 = "";
-   private string event_UnityEngine_GameObject_ResultObjectType_5 = "";
-   private string event_UnityEngine_GameObject_ResultAssetId_5 = "";
-   private string event_UnityEngine_GameObject_ResultAtlasId_5 = "";
-   private string event_UnityEngine_GameObject_ReplacementLogic_5 = "";
+   private string event_System_String_CurrentObjectConsitency_5 = "";
+   private string event_System_String_CurrentObjectState_5 = "";
+   private string event_System_String_CurrentObjectType_5 = "";
+   private string event_System_String_CurrentAssetId_5 = "";
+   private string event_System_String_CurrentAtlasId_5 = "";
+   private string event_System_String_ResultObjectConsitency_5 = "";
+   private string event_System_String_ResultObjectState_5 = "";
+   private string event_System_String_ResultObjectType_5 = "";
+   private string event_System_String_ResultAssetId_5 = "";
+   private string event_System_String_ResultAtlasId_5 = "";
+   private string event_System_String_ReplacementLogic_5 = "";
    private System.EventArgs method_Detox_ScriptEditor_Plug_UnityEngine_GameObject_args_2 = null;
    private object method_Detox_ScriptEditor_Plug_UnityEngine_GameObject_sender_2 = (object)("");
 
@@ -205,17 +205,17 @@ public class Event_OnDoneEggBreak : uScriptLogic
       {
          relayCallCount = 0;
       }
-      event_UnityEngine_GameObject_CurrentObjectConsitency_5 = e.CurrentObjectConsitency;
-      event_UnityEngine_GameObject_CurrentObjectState_5 = e.CurrentObjectState;
-      event_UnityEngine_GameObject_CurrentObjectType_5 = e.CurrentObjectType;
-      event_UnityEngine_GameObject_CurrentAssetId_5 = e.CurrentAssetId;
-      event_UnityEngine_GameObject_CurrentAtlasId_5 = e.CurrentAtlasId;
-      event_UnityEngine_GameObject_ResultObjectConsitency_5 = e.ResultObjectConsitency;
-      event_UnityEngine_GameObject_ResultObjectState_5 = e.ResultObjectState;
-      event_UnityEngine_GameObject_ResultObjectType_5 = e.ResultObjectType;
-      event_UnityEngine_GameObject_ResultAssetId_5 = e.ResultAssetId;
-      event_UnityEngine_GameObject_ResultAtlasId_5 = e.ResultAtlasId;
-      event_UnityEngine_GameObject_ReplacementLogic_5 = e.ReplacementLogic;
+      event_System_String_CurrentObjectConsitency_5 = e.CurrentObjectConsitency;
+      event_System_String_CurrentObjectState_5 = e.CurrentObjectState;
+      event_System_String_CurrentObjectType_5 = e.CurrentObjectType;
+      event_System_String_CurrentAssetId_5 = e.CurrentAssetId;
+      event_System_String_CurrentAtlasId_5 = e.CurrentAtlasId;
+      event_System_String_ResultObjectConsitency_5 = e.ResultObjectConsitency;
+      event_System_String_ResultObjectState_5 = e.ResultObjectState;
+      event_System_String_ResultObjectType_5 = e.ResultObjectType;
+      event_System_String_ResultAssetId_5 = e.ResultAssetId;
+      event_System_String_ResultAtlasId_5 = e.ResultAtlasId;
+      event_System_String_ReplacementLogic_5 = e.ReplacementLogic;
       Relay_OnInteractionDone_5();
    }
 
@@ -225,17 +225,17 @@ public class Event_OnDoneEggBreak : uScriptLogic
       {
          relayCallCount = 0;
       }
-      event_UnityEngine_GameObject_CurrentObjectConsitency_5 = e.CurrentObjectConsitency;
-      event_UnityEngine_GameObject_CurrentObjectState_5 = e.CurrentObjectState;
-      event_UnityEngine_GameObject_CurrentObjectType_5 = e.CurrentObjectType;
-      event_UnityEngine_GameObject_CurrentAssetId_5 = e.CurrentAssetId;
-      event_UnityEngine_GameObject_CurrentAtlasId_5 = e.CurrentAtlasId;
-      event_UnityEngine_GameObject_ResultObjectConsitency_5 = e.ResultObjectConsitency;
-      event_UnityEngine_GameObject_ResultObjectState_5 = e.ResultObjectState;
-      event_UnityEngine_GameObject_ResultObjectType_5 = e.ResultObjectType;
-      event_UnityEngine_GameObject_ResultAssetId_5 = e.ResultAssetId;
-      event_UnityEngine_GameObject_ResultAtlasId_5 = e.ResultAtlasId;
-      event_UnityEngine_GameObject_ReplacementLogic_5 = e.ReplacementLogic;
+      event_System_String_CurrentObjectConsitency_5 = e.CurrentObjectConsitency;
+      event_System_String_CurrentObjectState_5 = e.CurrentObjectState;
+      event_System_String_CurrentObjectType_5 = e.CurrentObjectType;
+      event_System_String_CurrentAssetId_5 = e.CurrentAssetId;
+      event_System_String_CurrentAtlasId_5 = e.CurrentAtlasId;
+      event_System_String_ResultObjectConsitency_5 = e.ResultObjectConsitency;
+      event_System_String_ResultObjectState_5 = e.ResultObjectState;
+      event_System_String_ResultObjectType_5 = e.ResultObjectType;
+      event_System_String_ResultAssetId_5 = e.ResultAssetId;
+      event_System_String_ResultAtlasId_5 = e.ResultAtlasId;
+      event_System_String_ReplacementLogic_5 = e.ReplacementLogic;
       Relay_OnCompleted_5();
    }
 
@@ -245,17 +245,17 @@ public class Event_OnDoneEggBreak : uScriptLogic
       {
          relayCallCount = 0;
       }
-      event_UnityEngine_GameObject_CurrentObjectConsitency_5 = e.CurrentObjectConsitency;
-      event_UnityEngine_GameObject_CurrentObjectState_5 = e.CurrentObjectState;
-      event_UnityEngine_GameObject_CurrentObjectType_5 = e.CurrentObjectType;
-      event_UnityEngine_GameObject_CurrentAssetId_5 = e.CurrentAssetId;
-      event_UnityEngine_GameObject_CurrentAtlasId_5 = e.CurrentAtlasId;
-      event_UnityEngine_GameObject_ResultObjectConsitency_5 = e.ResultObjectConsitency;
-      event_UnityEngine_GameObject_ResultObjectState_5 = e.ResultObjectState;
-      event_UnityEngine_GameObject_ResultObjectType_5 = e.ResultObjectType;
-      event_UnityEngine_GameObject_ResultAssetId_5 = e.ResultAssetId;
-      event_UnityEngine_GameObject_ResultAtlasId_5 = e.ResultAtlasId;
-      event_UnityEngine_GameObject_ReplacementLogic_5 = e.ReplacementLogic;
+      event_System_String_CurrentObjectConsitency_5 = e.CurrentObjectConsitency;
+      event_System_String_CurrentObjectState_5 = e.CurrentObjectState;
+      event_System_String_CurrentObjectType_5 = e.CurrentObjectType;
+      event_System_String_CurrentAssetId_5 = e.CurrentAssetId;
+      event_System_String_CurrentAtlasId_5 = e.CurrentAtlasId;
+      event_System_String_ResultObjectConsitency_5 = e.ResultObjectConsitency;
+      event_System_String_ResultObjectState_5 = e.ResultObjectState;
+      event_System_String_ResultObjectType_5 = e.ResultObjectType;
+      event_System_String_ResultAssetId_5 = e.ResultAssetId;
+      event_System_String_ResultAtlasId_5 = e.ResultAtlasId;
+      event_System_String_ReplacementLogic_5 = e.ReplacementLogic;
       Relay_OnInteractionInitialised_5();
    }
 
@@ -265,17 +265,17 @@ public class Event_OnDoneEggBreak : uScriptLogic
       {
          relayCallCount = 0;
       }
-      event_UnityEngine_GameObject_CurrentObjectConsitency_5 = e.CurrentObjectConsitency;
-      event_UnityEngine_GameObject_CurrentObjectState_5 = e.CurrentObjectState;
-      event_UnityEngine_GameObject_CurrentObjectType_5 = e.CurrentObjectType;
-      event_UnityEngine_GameObject_CurrentAssetId_5 = e.CurrentAssetId;
-      event_UnityEngine_GameObject_CurrentAtlasId_5 = e.CurrentAtlasId;
-      event_UnityEngine_GameObject_ResultObjectConsitency_5 = e.ResultObjectConsitency;
-      event_UnityEngine_GameObject_ResultObjectState_5 = e.ResultObjectState;
-      event_UnityEngine_GameObject_ResultObjectType_5 = e.ResultObjectType;
-      event_UnityEngine_GameObject_ResultAssetId_5 = e.ResultAssetId;
-      event_UnityEngine_GameObject_ResultAtlasId_5 = e.ResultAtlasId;
-      event_UnityEngine_GameObject_ReplacementLogic_5 = e.ReplacementLogic;
+      event_System_String_CurrentObjectConsitency_5 = e.CurrentObjectConsitency;
+      event_System_String_CurrentObjectState_5 = e.CurrentObjectState;
+      event_System_String_CurrentObjectType_5 = e.CurrentObjectType;
+      event_System_String_CurrentAssetId_5 = e.CurrentAssetId;
+      event_System_String_CurrentAtlasId_5 = e.CurrentAtlasId;
+      event_System_String_ResultObjectConsitency_5 = e.ResultObjectConsitency;
+      event_System_String_ResultObjectState_5 = e.ResultObjectState;
+      event_System_String_ResultObjectType_5 = e.ResultObjectType;
+      event_System_String_ResultAssetId_5 = e.ResultAssetId;
+      event_System_String_ResultAtlasId_5 = e.ResultAtlasId;
+      event_System_String_ReplacementLogic_5 = e.ReplacementLogic;
       Relay_OnInteractionStarted_5();
    }
 
@@ -285,17 +285,17 @@ public class Event_OnDoneEggBreak : uScriptLogic
       {
          relayCallCount = 0;
       }
-      event_UnityEngine_GameObject_CurrentObjectConsitency_5 = e.CurrentObjectConsitency;
-      event_UnityEngine_GameObject_CurrentObjectState_5 = e.CurrentObjectState;
-      event_UnityEngine_GameObject_CurrentObjectType_5 = e.CurrentObjectType;
-      event_UnityEngine_GameObject_CurrentAssetId_5 = e.CurrentAssetId;
-      event_UnityEngine_GameObject_CurrentAtlasId_5 = e.CurrentAtlasId;
-      event_UnityEngine_GameObject_ResultObjectConsitency_5 = e.ResultObjectConsitency;
-      event_UnityEngine_GameObject_ResultObjectState_5 = e.ResultObjectState;
-      event_UnityEngine_GameObject_ResultObjectType_5 = e.ResultObjectType;
-      event_UnityEngine_GameObject_ResultAssetId_5 = e.ResultAssetId;
-      event_UnityEngine_GameObject_ResultAtlasId_5 = e.ResultAtlasId;
-      event_UnityEngine_GameObject_ReplacementLogic_5 = e.ReplacementLogic;
+      event_System_String_CurrentObjectConsitency_5 = e.CurrentObjectConsitency;
+      event_System_String_CurrentObjectState_5 = e.CurrentObjectState;
+      event_System_String_CurrentObjectType_5 = e.CurrentObjectType;
+      event_System_String_CurrentAssetId_5 = e.CurrentAssetId;
+      event_System_String_CurrentAtlasId_5 = e.CurrentAtlasId;
+      event_System_String_ResultObjectConsitency_5 = e.ResultObjectConsitency;
+      event_System_String_ResultObjectState_5 = e.ResultObjectState;
+      event_System_String_ResultObjectType_5 = e.ResultObjectType;
+      event_System_String_ResultAssetId_5 = e.ResultAssetId;
+      event_System_String_ResultAtlasId_5 = e.ResultAtlasId;
+      event_System_String_ReplacementLogic_5 = e.ReplacementLogic;
       Relay_OnInteractionAborted_5();
    }
 
@@ -443,7 +443,7 @@ public class Event_OnDoneEggBreak : uScriptLogic
       
       // Only InteractionDone starts the graph. The other controller events below just store the
       // current state and start nothing.
-      local_11_System_String = event_UnityEngine_GameObject_CurrentObjectState_5;
+      local_11_System_String = event_System_String_CurrentObjectState_5;
       Relay_In_10();
    }
    
@@ -451,28 +451,28 @@ public class Event_OnDoneEggBreak : uScriptLogic
    {
       if (CheckDebugBreak("823dfa30-95cd-40c5-bde5-9f4f52f969b7", "ItemAssetController", new ContinueExecution(Relay_OnCompleted_5))) return;
       
-      local_11_System_String = event_UnityEngine_GameObject_CurrentObjectState_5;
+      local_11_System_String = event_System_String_CurrentObjectState_5;
    }
    
    private void Relay_OnInteractionInitialised_5()
    {
       if (CheckDebugBreak("823dfa30-95cd-40c5-bde5-9f4f52f969b7", "ItemAssetController", new ContinueExecution(Relay_OnInteractionInitialised_5))) return;
       
-      local_11_System_String = event_UnityEngine_GameObject_CurrentObjectState_5;
+      local_11_System_String = event_System_String_CurrentObjectState_5;
    }
    
    private void Relay_OnInteractionStarted_5()
    {
       if (CheckDebugBreak("823dfa30-95cd-40c5-bde5-9f4f52f969b7", "ItemAssetController", new ContinueExecution(Relay_OnInteractionStarted_5))) return;
       
-      local_11_System_String = event_UnityEngine_GameObject_CurrentObjectState_5;
+      local_11_System_String = event_System_String_CurrentObjectState_5;
    }
    
    private void Relay_OnInteractionAborted_5()
    {
       if (CheckDebugBreak("823dfa30-95cd-40c5-bde5-9f4f52f969b7", "ItemAssetController", new ContinueExecution(Relay_OnInteractionAborted_5))) return;
       
-      local_11_System_String = event_UnityEngine_GameObject_CurrentObjectState_5;
+      local_11_System_String = event_System_String_CurrentObjectState_5;
    }
    
    /// <summary>
