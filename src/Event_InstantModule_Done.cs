@@ -58,25 +58,25 @@ public class Event_InstantModule_Done : uScriptLogic {
         //owner
         if (local_2_UnityEngine_GameObject_previous != local_2_UnityEngine_GameObject) {
             if (null != local_2_UnityEngine_GameObject_previous) {
-                ItemAssetController objectDone = local_2_UnityEngine_GameObject_previous.GetComponent<ItemAssetController>();
-                if (null != objectDone) {
-                    objectDone.OnInteractionDone -= Instance_OnInteractionDone_3;
-                    objectDone.OnCompleted -= Instance_OnCompleted_3;
-                    objectDone.OnInteractionInitialised -= Instance_OnInteractionInitialised_3;
-                    objectDone.OnInteractionStarted -= Instance_OnInteractionStarted_3;
-                    objectDone.OnInteractionAborted -= Instance_OnInteractionAborted_3;
+                ItemAssetController component = local_2_UnityEngine_GameObject_previous.GetComponent<ItemAssetController>();
+                if (null != component) {
+                    component.OnInteractionDone -= Instance_OnInteractionDone_3;
+                    component.OnCompleted -= Instance_OnCompleted_3;
+                    component.OnInteractionInitialised -= Instance_OnInteractionInitialised_3;
+                    component.OnInteractionStarted -= Instance_OnInteractionStarted_3;
+                    component.OnInteractionAborted -= Instance_OnInteractionAborted_3;
                 }
             }
             
             local_2_UnityEngine_GameObject_previous = local_2_UnityEngine_GameObject;
             if (null != local_2_UnityEngine_GameObject) {
-                ItemAssetController objectDone = local_2_UnityEngine_GameObject.GetComponent<ItemAssetController>();
-                if (null != objectDone) {
-                    objectDone.OnInteractionDone += Instance_OnInteractionDone_3;
-                    objectDone.OnCompleted += Instance_OnCompleted_3;
-                    objectDone.OnInteractionInitialised += Instance_OnInteractionInitialised_3;
-                    objectDone.OnInteractionStarted += Instance_OnInteractionStarted_3;
-                    objectDone.OnInteractionAborted += Instance_OnInteractionAborted_3;
+                ItemAssetController component = local_2_UnityEngine_GameObject.GetComponent<ItemAssetController>();
+                if (null != component) {
+                    component.OnInteractionDone += Instance_OnInteractionDone_3;
+                    component.OnCompleted += Instance_OnCompleted_3;
+                    component.OnInteractionInitialised += Instance_OnInteractionInitialised_3;
+                    component.OnInteractionStarted += Instance_OnInteractionStarted_3;
+                    component.OnInteractionAborted += Instance_OnInteractionAborted_3;
                 }
             }
         }
@@ -84,9 +84,9 @@ public class Event_InstantModule_Done : uScriptLogic {
         if (null == owner_Connection_1) {
             owner_Connection_1 = parentGameObject;
             if (null != owner_Connection_1) {
-                InstantModul completed = owner_Connection_1.GetComponent<InstantModul>();
-                if (null != completed) {
-                    completed.OnInteractionDone += Instance_OnInteractionDone_0;
+                InstantModul component = owner_Connection_1.GetComponent<InstantModul>();
+                if (null != component) {
+                    component.OnInteractionDone += Instance_OnInteractionDone_0;
                 }
             }
         }
@@ -102,20 +102,20 @@ public class Event_InstantModule_Done : uScriptLogic {
     private void UnregisterEventListeners() {
         //owner
         if (null != local_2_UnityEngine_GameObject) {
-            ItemAssetController objectDone = local_2_UnityEngine_GameObject.GetComponent<ItemAssetController>();
-            if (null != objectDone) {
-                objectDone.OnInteractionDone -= Instance_OnInteractionDone_3;
-                objectDone.OnCompleted -= Instance_OnCompleted_3;
-                objectDone.OnInteractionInitialised -= Instance_OnInteractionInitialised_3;
-                objectDone.OnInteractionStarted -= Instance_OnInteractionStarted_3;
-                objectDone.OnInteractionAborted -= Instance_OnInteractionAborted_3;
+            ItemAssetController component = local_2_UnityEngine_GameObject.GetComponent<ItemAssetController>();
+            if (null != component) {
+                component.OnInteractionDone -= Instance_OnInteractionDone_3;
+                component.OnCompleted -= Instance_OnCompleted_3;
+                component.OnInteractionInitialised -= Instance_OnInteractionInitialised_3;
+                component.OnInteractionStarted -= Instance_OnInteractionStarted_3;
+                component.OnInteractionAborted -= Instance_OnInteractionAborted_3;
             }
         }
         //owner
         if (null != owner_Connection_1) {
-            InstantModul completed = owner_Connection_1.GetComponent<InstantModul>();
-            if (null != completed) {
-                completed.OnInteractionDone -= Instance_OnInteractionDone_0;
+            InstantModul component = owner_Connection_1.GetComponent<InstantModul>();
+            if (null != component) {
+                component.OnInteractionDone -= Instance_OnInteractionDone_0;
             }
         }
     }
@@ -316,13 +316,13 @@ public class Event_InstantModule_Done : uScriptLogic {
         //owner
         if (local_2_UnityEngine_GameObject_previous != local_2_UnityEngine_GameObject) {
             if (null != local_2_UnityEngine_GameObject_previous) {
-                ItemAssetController objectDone = local_2_UnityEngine_GameObject_previous.GetComponent<ItemAssetController>();
-                if (null != objectDone) {
-                    objectDone.OnInteractionDone -= Instance_OnInteractionDone_3;
-                    objectDone.OnCompleted -= Instance_OnCompleted_3;
-                    objectDone.OnInteractionInitialised -= Instance_OnInteractionInitialised_3;
-                    objectDone.OnInteractionStarted -= Instance_OnInteractionStarted_3;
-                    objectDone.OnInteractionAborted -= Instance_OnInteractionAborted_3;
+                ItemAssetController component = local_2_UnityEngine_GameObject_previous.GetComponent<ItemAssetController>();
+                if (null != component) {
+                    component.OnInteractionDone -= Instance_OnInteractionDone_3;
+                    component.OnCompleted -= Instance_OnCompleted_3;
+                    component.OnInteractionInitialised -= Instance_OnInteractionInitialised_3;
+                    component.OnInteractionStarted -= Instance_OnInteractionStarted_3;
+                    component.OnInteractionAborted -= Instance_OnInteractionAborted_3;
                 }
             }
             
@@ -330,13 +330,13 @@ public class Event_InstantModule_Done : uScriptLogic {
             // the whole block and no handler is added twice.
             local_2_UnityEngine_GameObject_previous = local_2_UnityEngine_GameObject;
             if (null != local_2_UnityEngine_GameObject) {
-                ItemAssetController objectDone = local_2_UnityEngine_GameObject.GetComponent<ItemAssetController>();
-                if (null != objectDone) {
-                    objectDone.OnInteractionDone += Instance_OnInteractionDone_3;
-                    objectDone.OnCompleted += Instance_OnCompleted_3;
-                    objectDone.OnInteractionInitialised += Instance_OnInteractionInitialised_3;
-                    objectDone.OnInteractionStarted += Instance_OnInteractionStarted_3;
-                    objectDone.OnInteractionAborted += Instance_OnInteractionAborted_3;
+                ItemAssetController component = local_2_UnityEngine_GameObject.GetComponent<ItemAssetController>();
+                if (null != component) {
+                    component.OnInteractionDone += Instance_OnInteractionDone_3;
+                    component.OnCompleted += Instance_OnCompleted_3;
+                    component.OnInteractionInitialised += Instance_OnInteractionInitialised_3;
+                    component.OnInteractionStarted += Instance_OnInteractionStarted_3;
+                    component.OnInteractionAborted += Instance_OnInteractionAborted_3;
                 }
             }
         }
