@@ -312,7 +312,7 @@ public class Event_InstantModule_Done : uScriptLogic {
         
         // Takes the asset reported by the module as the item to follow; the subscription swap
         // below must run before the raise, so that the item's own events come back to this graph.
-        local_2_UnityEngine_GameObject = (UnityEngine.GameObject)event_UnityEngine_GameObject_Asset_0;
+        local_2_UnityEngine_GameObject = event_UnityEngine_GameObject_Asset_0;
         //owner
         if (local_2_UnityEngine_GameObject_previous != local_2_UnityEngine_GameObject) {
             if (null != local_2_UnityEngine_GameObject_previous) {
@@ -387,9 +387,9 @@ public class Event_InstantModule_Done : uScriptLogic {
             }
             //Source owner
             {
-                ItemAssetController item = (ItemAssetController)local_2_UnityEngine_GameObject.GetComponent<ItemAssetController>();
+                ItemAssetController item = local_2_UnityEngine_GameObject.GetComponent<ItemAssetController>();
                 if (null != item) {
-                    item.RaiseOnInteractionDone(method_Detox_ScriptEditor_Plug_UnityEngine_GameObject_sender_4, (System.EventArgs)method_Detox_ScriptEditor_Plug_UnityEngine_GameObject_args_4);
+                    item.RaiseOnInteractionDone(method_Detox_ScriptEditor_Plug_UnityEngine_GameObject_sender_4, method_Detox_ScriptEditor_Plug_UnityEngine_GameObject_args_4);
                 }
             }
         }
@@ -406,9 +406,9 @@ public class Event_InstantModule_Done : uScriptLogic {
             //Source owner
             {
                 // The module is looked up again on every raise rather than cached.
-                InstantModul item = (InstantModul)owner_Connection_1.GetComponent<InstantModul>();
+                InstantModul item = owner_Connection_1.GetComponent<InstantModul>();
                 if (null != item) {
-                    item.RaiseOnCompleted(method_Detox_ScriptEditor_Plug_UnityEngine_GameObject_sender_5, (System.EventArgs)method_Detox_ScriptEditor_Plug_UnityEngine_GameObject_args_5);
+                    item.RaiseOnCompleted(method_Detox_ScriptEditor_Plug_UnityEngine_GameObject_sender_5, method_Detox_ScriptEditor_Plug_UnityEngine_GameObject_args_5);
                 }
             }
         }

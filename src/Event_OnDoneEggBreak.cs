@@ -30,23 +30,23 @@ public class Event_OnDoneEggBreak : uScriptLogic
    private GameObject[] logic_uScriptAct_PlayAnimation_Target_3 = new GameObject[] {};
    private string logic_uScriptAct_PlayAnimation_Animation_3 = "Break";
    private UnityEngine.WrapMode logic_uScriptAct_PlayAnimation_AnimWrapMode_3 = default(UnityEngine.WrapMode);
-   private float logic_uScriptAct_PlayAnimation_SpeedFactor_3 = (float)1;
-   private bool logic_uScriptAct_PlayAnimation_StopOtherAnimations_3 = (bool)true;
+   private float logic_uScriptAct_PlayAnimation_SpeedFactor_3 = 1f;
+   private bool logic_uScriptAct_PlayAnimation_StopOtherAnimations_3 = true;
    private bool logic_uScriptAct_PlayAnimation_Out_3 = true;
    private uScriptAct_GetChildrenByName logic_uScriptAct_GetChildrenByName_uScriptAct_GetChildrenByName_6 = new uScriptAct_GetChildrenByName();
    private GameObject logic_uScriptAct_GetChildrenByName_Target_6 = null;
    private string logic_uScriptAct_GetChildrenByName_Name_6 = "FX";
    private uScriptAct_GetChildrenByName.SearchType logic_uScriptAct_GetChildrenByName_SearchMethod_6 = default(uScriptAct_GetChildrenByName.SearchType);
-   private bool logic_uScriptAct_GetChildrenByName_recursive_6 = (bool)false;
+   private bool logic_uScriptAct_GetChildrenByName_recursive_6 = false;
    private UnityEngine.GameObject logic_uScriptAct_GetChildrenByName_FirstChild_6 = null;
    private UnityEngine.GameObject[] logic_uScriptAct_GetChildrenByName_Children_6 = null;
-   private int logic_uScriptAct_GetChildrenByName_ChildrenCount_6 = (int)0;
+   private int logic_uScriptAct_GetChildrenByName_ChildrenCount_6 = 0;
    private bool logic_uScriptAct_GetChildrenByName_Out_6 = true;
    private bool logic_uScriptAct_GetChildrenByName_ChildrenFound_6 = true;
    private bool logic_uScriptAct_GetChildrenByName_ChildrenNotFound_6 = true;
    private uScriptAct_Toggle logic_uScriptAct_Toggle_uScriptAct_Toggle_8 = new uScriptAct_Toggle( );
    private GameObject[] logic_uScriptAct_Toggle_Target_8 = new GameObject[] {};
-   private bool logic_uScriptAct_Toggle_IgnoreChildren_8 = (bool)false;
+   private bool logic_uScriptAct_Toggle_IgnoreChildren_8 = false;
    private bool logic_uScriptAct_Toggle_Out_8 = true;
    private uScriptCon_StringContains logic_uScriptCon_StringContains_uScriptCon_StringContains_10 = new uScriptCon_StringContains();
    private System.String logic_uScriptCon_StringContains_Target_10 = "";
@@ -54,9 +54,9 @@ public class Event_OnDoneEggBreak : uScriptLogic
    private bool logic_uScriptCon_StringContains_True_10 = true;
    private bool logic_uScriptCon_StringContains_False_10 = true;
    private uScriptAct_Delay logic_uScriptAct_Delay_uScriptAct_Delay_33 = new uScriptAct_Delay( );
-   private float logic_uScriptAct_Delay_Duration_33 = (float)1;
-   private bool logic_uScriptAct_Delay_Immediate_33 = (bool)true;
-   private bool logic_uScriptAct_Delay_DrivenDelay_33 = (bool)false;
+   private float logic_uScriptAct_Delay_Duration_33 = 1f;
+   private bool logic_uScriptAct_Delay_Immediate_33 = true;
+   private bool logic_uScriptAct_Delay_DrivenDelay_33 = false;
    private bool logic_uScriptAct_Delay_AfterDelay_33 = true;
    private string event_System_String_CurrentObjectConsitency_5 = "";
    private string event_System_String_CurrentObjectState_5 = "";
@@ -70,7 +70,7 @@ public class Event_OnDoneEggBreak : uScriptLogic
    private string event_System_String_ResultAtlasId_5 = "";
    private string event_System_String_ReplacementLogic_5 = "";
    private System.EventArgs method_Detox_ScriptEditor_Plug_UnityEngine_GameObject_args_2 = null;
-   private object method_Detox_ScriptEditor_Plug_UnityEngine_GameObject_sender_2 = (object)("");
+   private object method_Detox_ScriptEditor_Plug_UnityEngine_GameObject_sender_2 = "";
 
     /// <summary>
     /// Every logic node gets the same parent so that their actions resolve against the owner
@@ -404,7 +404,7 @@ public class Event_OnDoneEggBreak : uScriptLogic
       {
       if (CheckDebugBreak("8e8a15da-f060-4ef2-838c-a76609f8de3d", "Play Animation", new ContinueExecution(Relay_In_3))) return;
       
-      int index0 = (int)0;
+      int index0 = 0;
       // Same single-slot reuse as the toggle target. The owner is the only object the animation is
       // played on.
       if (logic_uScriptAct_PlayAnimation_Target_3.Length <= index0){Array.Resize<GameObject>(ref logic_uScriptAct_PlayAnimation_Target_3, index0 + 1);}
@@ -579,7 +579,7 @@ public class Event_OnDoneEggBreak : uScriptLogic
       {
       if (CheckDebugBreak("c35ae785-e4c1-41a3-a578-8d3e2aacbb24", "Toggle", new ContinueExecution(Relay_TurnOn_8))) return;
       
-      int index0 = (int)0;
+      int index0 = 0;
       if (local_7_UnityEngine_GameObject_previous != local_7_UnityEngine_GameObject)
       {
          local_7_UnityEngine_GameObject_previous = local_7_UnityEngine_GameObject;
@@ -606,7 +606,7 @@ public class Event_OnDoneEggBreak : uScriptLogic
       {
       if (CheckDebugBreak("c35ae785-e4c1-41a3-a578-8d3e2aacbb24", "Toggle", new ContinueExecution(Relay_TurnOff_8))) return;
       
-      int index0 = (int)0;
+      int index0 = 0;
       if (local_7_UnityEngine_GameObject_previous != local_7_UnityEngine_GameObject)
       {
          local_7_UnityEngine_GameObject_previous = local_7_UnityEngine_GameObject;
@@ -631,7 +631,7 @@ public class Event_OnDoneEggBreak : uScriptLogic
       {
       if (CheckDebugBreak("c35ae785-e4c1-41a3-a578-8d3e2aacbb24", "Toggle", new ContinueExecution(Relay_Toggle_8))) return;
       
-      int index0 = (int)0;
+      int index0 = 0;
       if (local_7_UnityEngine_GameObject_previous != local_7_UnityEngine_GameObject)
       {
          local_7_UnityEngine_GameObject_previous = local_7_UnityEngine_GameObject;
@@ -769,7 +769,7 @@ public class Event_OnDoneEggBreak : uScriptLogic
    /// </summary>
    private void UpdateEditorValues()
    {
-uScript_MasterComponent.LatestMasterComponent.UpdateNodeValue("Event_OnDoneEggBreak.uscript:7", (object)local_7_UnityEngine_GameObject);uScript_MasterComponent.LatestMasterComponent.UpdateNodeValue("958747d8-e622-4be3-92b6-3ade9c045f00", (object)local_7_UnityEngine_GameObject);uScript_MasterComponent.LatestMasterComponent.UpdateNodeValue("Event_OnDoneEggBreak.uscript:11", (object)local_11_System_String);uScript_MasterComponent.LatestMasterComponent.UpdateNodeValue("ff528195-2b0d-4e28-95f3-1e1aa2836900", (object)local_11_System_String);
+uScript_MasterComponent.LatestMasterComponent.UpdateNodeValue("Event_OnDoneEggBreak.uscript:7", local_7_UnityEngine_GameObject);uScript_MasterComponent.LatestMasterComponent.UpdateNodeValue("958747d8-e622-4be3-92b6-3ade9c045f00", local_7_UnityEngine_GameObject);uScript_MasterComponent.LatestMasterComponent.UpdateNodeValue("Event_OnDoneEggBreak.uscript:11", local_11_System_String);uScript_MasterComponent.LatestMasterComponent.UpdateNodeValue("ff528195-2b0d-4e28-95f3-1e1aa2836900", local_11_System_String);
    }
    
    private bool CheckDebugBreak(string guid, string name, ContinueExecution method)

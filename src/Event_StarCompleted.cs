@@ -25,17 +25,17 @@ private UnityEngine.GameObject local_7_UnityEngine_GameObject_previous = default
 private UnityEngine.GameObject owner_Connection_1 = null;
 private uScriptAct_SetString logic_uScriptAct_SetString_uScriptAct_SetString_4 = new uScriptAct_SetString( );
 private System.String logic_uScriptAct_SetString_Value_4 = "";
-private System.Boolean logic_uScriptAct_SetString_ToUpperCase_4 = (bool)false;
-private System.Boolean logic_uScriptAct_SetString_ToLowerCase_4 = (bool)false;
-private System.Boolean logic_uScriptAct_SetString_TrimWhitespace_4 = (bool)false;
+private System.Boolean logic_uScriptAct_SetString_ToUpperCase_4 = false;
+private System.Boolean logic_uScriptAct_SetString_ToLowerCase_4 = false;
+private System.Boolean logic_uScriptAct_SetString_TrimWhitespace_4 = false;
 private System.Boolean logic_uScriptAct_SetString_Out_4 = true;
 private System.String logic_uScriptAct_SetString_Target_4;
 private uScriptAct_PlayAnimation logic_uScriptAct_PlayAnimation_uScriptAct_PlayAnimation_6 = new uScriptAct_PlayAnimation( );
 private UnityEngine.GameObject[] logic_uScriptAct_PlayAnimation_Target_6 = new UnityEngine.GameObject[] {};
 private System.String logic_uScriptAct_PlayAnimation_Animation_6 = "Achieved";
 private UnityEngine.WrapMode logic_uScriptAct_PlayAnimation_AnimWrapMode_6 = UnityEngine.WrapMode.Once;
-private System.Single logic_uScriptAct_PlayAnimation_SpeedFactor_6 = (float)1;
-private System.Boolean logic_uScriptAct_PlayAnimation_StopOtherAnimations_6 = (bool)true;
+private System.Single logic_uScriptAct_PlayAnimation_SpeedFactor_6 = 1f;
+private System.Boolean logic_uScriptAct_PlayAnimation_StopOtherAnimations_6 = true;
 private System.Boolean logic_uScriptAct_PlayAnimation_Out_6 = true;
 private UnityEngine.GameObject event_UnityEngine_GameObject_NextStarSprite_0 = default(UnityEngine.GameObject);
 private UnityEngine.GameObject event_UnityEngine_GameObject_NextStarAnimationRoot_0 = default(UnityEngine.GameObject);
@@ -51,7 +51,7 @@ private System.String property_spriteName_Detox_ScriptEditor_Parameter_spriteNam
    
     UISprite tempUpdateReference = local_2_UnityEngine_GameObject.GetComponent<UISprite>();
     if (null != tempUpdateReference)
-        return (String)tempUpdateReference.spriteName;
+        return tempUpdateReference.spriteName;
     else
         return string.Empty;
 }
@@ -154,7 +154,7 @@ private void property_spriteName_Detox_ScriptEditor_Parameter_spriteName_3_Set_R
     
     public void Update()
     {
-        if (relayCallCount < Event_StarCompleted.MaxRelayCallCount)
+        if (relayCallCount < MaxRelayCallCount)
             relayCallCount = 0;
         
         // Resumes a node paused by CheckDebugBreak, instead of doing the frame's normal work. Both
@@ -185,7 +185,7 @@ private void property_spriteName_Detox_ScriptEditor_Parameter_spriteName_3_Set_R
     void Instance_OnStarCompleted_0(object o, ScoreControl.StarCompletedInfo e)
     {
         //relay event input parameters to node variables
-        if (relayCallCount < Event_StarCompleted.MaxRelayCallCount)
+        if (relayCallCount < MaxRelayCallCount)
             relayCallCount = 0;
         // The event values are copied into fields because Relay_OnStarCompleted_0 takes no
         // arguments. A resumed breakpoint therefore replays with the same objects.
@@ -231,7 +231,7 @@ private void property_spriteName_Detox_ScriptEditor_Parameter_spriteName_3_Set_R
     
     void Relay_In_4()
     {
-        if (relayCallCount++ < Event_StarCompleted.MaxRelayCallCount)
+        if (relayCallCount++ < MaxRelayCallCount)
         {
             if (CheckDebugBreak("725f2878-135d-4a02-a8fc-af2453340bc8", "Set String", Relay_In_4))
                 return;
@@ -256,7 +256,7 @@ private void property_spriteName_Detox_ScriptEditor_Parameter_spriteName_3_Set_R
     
     void Relay_Finished_6()
     {
-        if (relayCallCount++ < Event_StarCompleted.MaxRelayCallCount)
+        if (relayCallCount++ < MaxRelayCallCount)
         {
             if (CheckDebugBreak("d0c9f88e-b407-439d-ab6b-049a645b9608", "Play Animation", Relay_Finished_6))
                 return;
@@ -270,7 +270,7 @@ private void property_spriteName_Detox_ScriptEditor_Parameter_spriteName_3_Set_R
     
     void Relay_In_6()
     {
-        if (relayCallCount++ < Event_StarCompleted.MaxRelayCallCount)
+        if (relayCallCount++ < MaxRelayCallCount)
         {
             // This is the same guid as Relay_Finished_6, because both belong to one Play Animation
             // node. A breakpoint there stops both the start and the finish.
@@ -339,7 +339,7 @@ private void property_spriteName_Detox_ScriptEditor_Parameter_spriteName_3_Set_R
                 UpdateEditorValues();
                 Debug.Log("uScript BREAK Node:" + name + " ((Time: " + Time.time + "");
                 Debug.Break();
-                m_ContinueExecution = new ContinueExecution(method.Invoke);
+                m_ContinueExecution = new ContinueExecution(method);
                 m_Breakpoint = true;
                 return true;
             }

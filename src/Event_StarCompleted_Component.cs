@@ -7,7 +7,7 @@ public class Event_StarCompleted_Component : uScriptCode
     public Event_StarCompleted uScript = new Event_StarCompleted();
     private void Awake ()
     {
-        base.useGUILayout = false;
+        useGUILayout = false;
         // The graph's Awake runs before SetParent. SetParent must still precede the graph's Start,
         // and Unity runs all Awake calls before Start.
         uScript.Awake();
