@@ -10,7 +10,7 @@ public class CharboostController : MonoBehaviour {
     /// <summary>
     /// Starting at the full interval allows an ad right after launch.
     /// </summary>
-    private float _timer = 300f;
+    private float _timer = adTime;
 
 
     // Use this for initialization
